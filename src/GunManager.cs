@@ -40,9 +40,9 @@ public class GunManager : MonoBehaviour {
 		}
 
 		TotalScore = ScoreManager.score;
-		dollar = (score/30)%100;
+		dollar = (TotalScore/30)%100;
 		
-		scoreText.text = "" + score;
+		scoreText.text = "" + TotalScore;
 		dollarText.text = "$" + dollar;
 
 		if(PlayerPrefs.GetString("G2Locked")=="True")

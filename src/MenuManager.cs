@@ -344,6 +344,8 @@ public class MenuManager : MonoBehaviour
 
     public void ClassicPlay()
     {
+        Menu.gameObject.SetActive(false);
+        Level.gameObject.SetActive(true);
     }
 
     public void ModernPlay()
@@ -387,7 +389,7 @@ public class MenuManager : MonoBehaviour
 
     public void GunSelection()
     {
-
+        isloading = true;
         LevelNo = 0;
     }
 
@@ -540,6 +542,7 @@ public class MenuManager : MonoBehaviour
 
     public void ShowAds()
     {
+        isloading = true;
         AdsManager.Instance.ShowInterstitial();
     }
 
