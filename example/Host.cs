@@ -247,7 +247,7 @@ public static class Host
             {
                 if (field.GetValue(script) is GameObject panel && panel.activeInHierarchy)
                     panels.Add(field.Name);
-                else if (field.GetValue(script) is GameObject[] list)
+                else if (field.GetValue(script) is GameObject[] list && Sizes.ContainsKey(field.Name))
                     panels.Add(field.Name + "[" + string.Join(",", Enumerable.Range(0, list.Length).Where(i => list[i].activeInHierarchy)) + "]");
             }
         Console.WriteLine("active: " + string.Join(", ", panels));
