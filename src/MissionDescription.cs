@@ -158,37 +158,37 @@ if (MenuManager.LevelNo==1){
 	else if (MenuManager.LevelNo==2){
 		if (PlayerPrefs.GetInt("Langauge")==0){
 			TargetDes.text = "Bottle Shooting";
-			description.text ="• Shoot Middle of the Bulleye to get required C.score.\n\n• Limited bullets and time.\n\n• Collect maximum total score to unlock new weapons";
+			description.text ="• Shoot Seven Bottles to get required C.score.\n\n• Limited bullets and time.\n\n• Collect maximum total score to unlock new weapons";
 		}
 		if (PlayerPrefs.GetInt("Langauge")==1){
 			TargetDes.text = "Tiro garrafa";
-			description.text ="• Dispare Oriente do Bullseye para se necessária C.score.\n\n• balas e tempo limitado.\n\n• Colete pontuação total máxima para desbloquear novas armas";
+			description.text ="• Dispare Sete frascos de se necessário C.score.\n\n• balas e tempo limitado.\n\n• Colete pontuação total máxima para desbloquear novas armas";
 		}
 		if (PlayerPrefs.GetInt("Langauge")==2){
 			TargetDes.text = "botella de filmación";
-			description.text ="• Disparar medio de la diana para conseguir C.score requiere.\n\n• balas y tiempo limitado.\n\n• Recoger puntuación total máxima para desbloquear nuevas armas";
+			description.text ="• Tome siete botellas para conseguir C.score requiere.\n\n• balas y tiempo limitado.\n\n• Recoger puntuación total máxima para desbloquear nuevas armas";
 		}
 		if (PlayerPrefs.GetInt("Langauge")==3){
 			TargetDes.text = "botol Shooting";
-			description.text ="• Tembak Tengah dari Bullseye untuk mendapatkan diperlukan C.score.\n\n• peluru terbatas dan waktu.\n\n• Kumpulkan skor total maksimal untuk membuka senjata baru";
+			description.text ="• Tembak Tujuh Botol untuk mendapatkan diperlukan C.score.\n\n• peluru terbatas dan waktu.\n\n• Kumpulkan skor total maksimal untuk membuka senjata baru";
 		}
 	}
 	else if (MenuManager.LevelNo==3){
 		if (PlayerPrefs.GetInt("Langauge")==0){
 			TargetDes.text = "Bulleye Aim Shooting";
-			description.text ="• Shoot Seven Bottles to get required C.score.\n\n• Limited bullets and time.\n\n• Collect maximum total score to unlock new weapons";
+			description.text ="• Shoot Middle of the Bulleye to get required C.score.\n\n• Limited bullets and time.\n\n• Collect maximum total score to unlock new weapons";
 		}
 		if (PlayerPrefs.GetInt("Langauge")==1){
 			TargetDes.text = "Bullseye tiro ao alvo";
-			description.text ="• Dispare Sete frascos de se necessário C.score.\n\n• balas e tempo limitado.\n\n• Colete pontuação total máxima para desbloquear novas armas";
+			description.text ="• Dispare Oriente do Bullseye para se necessária C.score.\n\n• balas e tempo limitado.\n\n• Colete pontuação total máxima para desbloquear novas armas";
 		}
 		if (PlayerPrefs.GetInt("Langauge")==2){
 			TargetDes.text = "disparo de la diana";
-			description.text ="• Tome siete botellas para conseguir C.score requiere.\n\n• balas y tiempo limitado.\n\n• Recoger puntuación total máxima para desbloquear nuevas armas";
+			description.text ="• Disparar medio de la diana para conseguir C.score requiere.\n\n• balas y tiempo limitado.\n\n• Recoger puntuación total máxima para desbloquear nuevas armas";
 		}
 		if (PlayerPrefs.GetInt("Langauge")==3){
 			TargetDes.text = "Bulleye Aim Shooting";
-			description.text ="• Tembak Tujuh Botol untuk mendapatkan diperlukan C.score.\n\n• peluru terbatas dan waktu.\n\n• Kumpulkan skor total maksimal untuk membuka senjata baru";
+			description.text ="• Tembak Tengah dari Bullseye untuk mendapatkan diperlukan C.score.\n\n• peluru terbatas dan waktu.\n\n• Kumpulkan skor total maksimal untuk membuka senjata baru";
 		}
 	}
 	else if (MenuManager.LevelNo==4){
