@@ -95,6 +95,7 @@ public class GameManager : MonoBehaviour {
 
     bool Adtogle;
     bool RateIsActive = true;
+    bool levelEnded;
 
 
     public static bool NextLevel = false;
@@ -1147,7 +1148,7 @@ else if (MenuManager.LevelNo == 222)
                 }
 
             }
-            else if (totalTime > 3 && MenuManager.LevelNo == 111 || MenuManager.LevelNo == 222 || MenuManager.LevelNo == 333 || MenuManager.LevelNo == 444)
+            else if (totalTime > 3 && (MenuManager.LevelNo == 111 || MenuManager.LevelNo == 222 || MenuManager.LevelNo == 333 || MenuManager.LevelNo == 444))
             {
                 foreach (WeaponBehavior item in Guns)
                 {
@@ -1161,7 +1162,7 @@ else if (MenuManager.LevelNo == 222)
 
                 }
 
-                if (MenuManager.LevelNo == 111)
+                if (levelEnded && MenuManager.LevelNo == 111)
                 {
                     PlayerPrefs.SetInt("UnlockL6", 1);
 
@@ -1172,7 +1173,7 @@ else if (MenuManager.LevelNo == 222)
                     }
 
                 }
-                if (MenuManager.LevelNo == 222)
+                if (levelEnded && MenuManager.LevelNo == 222)
                 {
 
                     PlayerPrefs.SetInt("UnlockL11", 1);
@@ -1185,7 +1186,7 @@ else if (MenuManager.LevelNo == 222)
 
                   
                 }
-                if (MenuManager.LevelNo == 333)
+                if (levelEnded && MenuManager.LevelNo == 333)
                 {
                     PlayerPrefs.SetInt("UnlockL16", 1);
 
@@ -1705,7 +1706,8 @@ else if (MenuManager.LevelNo == 222)
 
     IEnumerator OnGameOver()
     {
-
+        if (levelEnded) yield break;
+        levelEnded = true;
 
         yield return new WaitForSeconds(2f);
         if (GoogleAnalytics.instance)
@@ -1732,7 +1734,8 @@ else if (MenuManager.LevelNo == 222)
 
         IEnumerator OnLevelComplete()
         {
-
+        if (levelEnded) yield break;
+        levelEnded = true;
         
         yield return new WaitForSeconds(2f);
 

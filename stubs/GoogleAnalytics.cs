@@ -1,13 +1,10 @@
-// Stand-in for the Google Analytics plug-in: no network; a screen logged is printed
-// (once as it is entered, not again while the same screen is logged over and over).
+// Stand-in for the Google Analytics plug-in: no network; each screen logged is printed.
 using System;
 using UnityEngine;
 
 public class GoogleAnalytics : MonoBehaviour
 {
     public static GoogleAnalytics instance;
-
-    string screen;
 
     void Awake()
     {
@@ -17,8 +14,6 @@ public class GoogleAnalytics : MonoBehaviour
 
     public void LogScreen(string title)
     {
-        if (title != screen)
-            Console.WriteLine("[Analytics] screen " + title);
-        screen = title;
+        Console.WriteLine("[Analytics] screen " + title);
     }
 }
