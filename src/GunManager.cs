@@ -40,7 +40,7 @@ public class GunManager : MonoBehaviour {
 		}
 
 		TotalScore = ScoreManager.score;
-		dollar = (TotalScore/30)%100;
+		dollar = TotalScore/30;
 		
 		scoreText.text = "" + TotalScore;
 		dollarText.text = "$" + dollar;

@@ -9,12 +9,12 @@ public class ScoreManager : MonoBehaviour {
 
 	private void Awake () {
 		score = PlayerPrefs.GetInt("Score");
-		dollar = (score/30)%100;
+		dollar = score/30;
 	}
 
 	private void Update () {
 		PlayerPrefs.SetInt("Score", score);
-		dollar = (score/30)%100;
+		dollar = score/30;
 	}
 
 	public void MinusScore(int price)
