@@ -191,6 +191,11 @@ public static class Host
         else if (command == "language" && words.Length > 1)
         {
             LanguagesScript languages = UnityEngine.Object.FindObjectOfType<LanguagesScript>();
+            if (languages == null)
+            {
+                Console.WriteLine("no LanguagesScript in scene " + Application.loadedLevelName);
+                return;
+            }
             languages.LanguageDropDown.value = int.Parse(words[1]);
             languages.LangaugeChanged();
             Frame();
@@ -219,7 +224,8 @@ public static class Host
             Console.WriteLine("no " + target + " in scene " + Application.loadedLevelName);
             return;
         }
-        method.Invoke(script, method.GetParameters().Length == 1 ? new object[] { argument } : null);
+        Type parameter = method.GetParameters().Length == 1 ? method.GetParameters()[0].ParameterType : null;
+        method.Invoke(script, parameter != null ? new object[] { argument == null ? null : Convert.ChangeType(argument, parameter) } : null);
         Frame();
     }
 
