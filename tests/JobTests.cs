@@ -128,7 +128,7 @@ public class JobTests : Game
         Level("Level2");
         MissionDescription mission = Find<MissionDescription>();
         Assert.Equal("Bottle Shooting", mission.TargetDes.text);
-        Assert.StartsWith("• Shoot Middle of the Bulleye", mission.description.text);
+        Assert.StartsWith("• Shoot Seven Bottles", mission.description.text);
     }
 
     [Fact]
@@ -162,6 +162,8 @@ public class JobTests : Game
         Assert.False(game.GamePlay.activeSelf);
         Assert.Equal("Your Score: 56", game.ComplShowScor.text);
         Assert.Equal("Total Earning: $56", game.ComplShowEarning.text);
+        Do("wait 1");
+        Assert.Single(output.ToString().Split('\n'), line => line.Contains("[Analytics] screen Completed"));
         Assert.Equal(1, PlayerPrefs.GetInt("UnlockL2"));
         Do("click GameManager.OnNext");
         MenuManager menu = Find<MenuManager>();
@@ -226,6 +228,8 @@ public class JobTests : Game
         Assert.Equal(500, PlayerPrefs.GetInt("Score"));
         Assert.True(shop.Successfull.activeSelf);
         Assert.True(shop.EquipButton.activeSelf);
+        Do("click ScoreManager.MinusScore 100");
+        Assert.Equal(400, ScoreManager.score);
         Do("click GunManager.GunTwo", "click MenuManager.Level1", "wait 1");
         Assert.True(Find<GameManager>().Guns[1].isActiveAndEnabled);
     }
