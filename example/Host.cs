@@ -224,8 +224,8 @@ public static class Host
             Console.WriteLine("no " + target + " in scene " + Application.loadedLevelName);
             return;
         }
-        Type parameter = method.GetParameters().Length == 1 ? method.GetParameters()[0].ParameterType : null;
-        method.Invoke(script, parameter != null ? new object[] { argument == null ? null : Convert.ChangeType(argument, parameter) } : null);
+        ParameterInfo[] parameters = method.GetParameters();
+        method.Invoke(script, parameters.Length == 1 ? new object[] { argument == null ? null : Convert.ChangeType(argument, parameters[0].ParameterType) } : null);
         Frame();
     }
 
