@@ -383,7 +383,7 @@ public class GameManager : MonoBehaviour {
             }
             totalTime = 60;
             totalScore = 200;
-            Kidnaperswawn();
+            KidnapperSpawn();
 
         }
         else if (MenuManager.LevelNo == 14)
@@ -865,7 +865,7 @@ foreach (WeaponBehavior item in Guns)
 
                         if (spawnTime < counter)
                         { 
-                            Kidnaperswawn();
+                            KidnapperSpawn();
                             counter = 0.0f;
 
                         }
@@ -1443,7 +1443,7 @@ else if (MenuManager.LevelNo == 222)
 
     }
 
-    void Kidnaperswawn()
+    void KidnapperSpawn()
     {
 
         
