@@ -4,11 +4,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One short test for each job of the game (J1 to J18).
+// One short test for each job of the game.
 public class JobTests : Game
 {
     [Fact]
-    public void J01_LoadingCountsUpThenOpensTheMenu()
+    public void LoadingCountsUpThenOpensTheMenu()
     {
         Start("wait 0.2");
         Loading loading = Find<Loading>();
@@ -22,7 +22,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J02_MenuShowsItsPanelAndPlayOpensTheLevelList()
+    public void MenuShowsItsPanelAndPlayOpensTheLevelList()
     {
         Start("wait 1");
         MenuManager menu = Find<MenuManager>();
@@ -34,7 +34,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J03_LevelListShowsSavedProgressAndScroll()
+    public void LevelListShowsSavedProgressAndScroll()
     {
         PlayerPrefs.SetInt("UnlockL2", 1);
         PlayerPrefs.SetInt("UnlockBL1", 1);
@@ -50,7 +50,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J04_ChoosingALevelLoadsClassicSetUpForIt()
+    public void ChoosingALevelLoadsClassicSetUpForIt()
     {
         GameManager game = Level("Level3");
         Assert.Equal("Classic", Scene);
@@ -61,7 +61,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J05_GunSelectionOpensTheGunShop()
+    public void GunSelectionOpensTheGunShop()
     {
         Start("wait 1", "click MenuManager.GunSelection", "wait 1");
         Assert.Equal("Guns", Scene);
@@ -69,14 +69,14 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J06_ModernAsksForTheModernScene()
+    public void ModernAsksForTheModernScene()
     {
         Start("wait 1", "click MenuManager.ModernPlay");
         Assert.Equal("Modern", Scene);
     }
 
     [Fact]
-    public void J07_LinksOpenTheirAddresses()
+    public void LinksOpenTheirAddresses()
     {
         Start("wait 1");
         foreach (string link in new[] { "RateUS", "PrivacyPolicy", "MoreGames", "DeerHuntInJungle", "RealJungleHunting", "DeerHuntingFever" })
@@ -89,7 +89,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J08_EscapeAsksToQuitAndYesQuits()
+    public void EscapeAsksToQuitAndYesQuits()
     {
         Start("wait 1", "key Escape");
         MenuManager menu = Find<MenuManager>();
@@ -100,7 +100,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J09_FreeCashAddsAHundredAndSavesIt()
+    public void FreeCashAddsAHundredAndSavesIt()
     {
         Start("wait 1");
         MenuManager menu = Find<MenuManager>();
@@ -113,7 +113,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J10_LanguageRewritesTheTextsAndIsSaved()
+    public void LanguageRewritesTheTextsAndIsSaved()
     {
         Start("wait 1", "language 2");
         Assert.Equal("JUGAR", Find<LanguagesScript>().Play_Text.text);
@@ -123,7 +123,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J11_EachLevelShowsItsMission()
+    public void EachLevelShowsItsMission()
     {
         Level("Level2");
         MissionDescription mission = Find<MissionDescription>();
@@ -132,7 +132,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J12_PlayingALevelCountsShotsHitsTimeAndTargets()
+    public void PlayingALevelCountsShotsHitsTimeAndTargets()
     {
         GunManager.GunNo = 2;
         GameManager game = Level("Level1");
@@ -151,7 +151,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J13_WinningShowsTheScoreAndUnlocksTheNextLevel()
+    public void WinningShowsTheScoreAndUnlocksTheNextLevel()
     {
         GameManager game = Level("Level1");
         Shoot(7);
@@ -172,7 +172,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J14_TimeRunningOutEndsTheGame()
+    public void TimeRunningOutEndsTheGame()
     {
         GameManager game = Level("Level1");
         Do("wait 39");
@@ -183,7 +183,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J15_BonusLevelsCompleteWhenTimeRunsOut()
+    public void BonusLevelsCompleteWhenTimeRunsOut()
     {
         GameManager game = Level("Bonus_Level1");
         Do("shoot", "wait 90");
@@ -198,7 +198,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J16_InLevelButtonsPauseResumeRestartAndLeave()
+    public void InLevelButtonsPauseResumeRestartAndLeave()
     {
         GameManager game = Level("Level1");
         Do("click GameManager.OnPause");
@@ -215,7 +215,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J17_TheShopSellsAndEquipsGuns()
+    public void TheShopSellsAndEquipsGuns()
     {
         PlayerPrefs.SetInt("Score", 1500);
         Start("wait 1", "click MenuManager.GunSelection", "wait 1");
@@ -235,7 +235,7 @@ public class JobTests : Game
     }
 
     [Fact]
-    public void J18_AdsGoByLevelParityAndScreensAreLogged()
+    public void AdsGoByLevelParityAndScreensAreLogged()
     {
         Level("Level1");
         Assert.Contains("[Analytics] screen Loading", output.ToString());
