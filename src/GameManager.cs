@@ -735,7 +735,7 @@ foreach (WeaponBehavior item in Guns)
                     }
                     StartCoroutine("OnLevelComplete");
                 }
-                BullEyeScoreText.text = "" + BullEyeScore + "" + "";
+                BullEyeScoreText.text = "" + BullEyeScore;
 
             }
             else if (MenuManager.LevelNo == 6)
@@ -1117,7 +1117,7 @@ else if (MenuManager.LevelNo == 222)
                     StartCoroutine("OnLevelComplete");
 
                 }
-                BullEyeScoreText.text = "" + BullEyeScore + "" + "";
+                BullEyeScoreText.text = "" + BullEyeScore;
 
             }
 
